@@ -46,6 +46,7 @@ namespace test2
                 int i = random.Next(0, name_array.Length);
                 userName = name_array[i];
             }
+            sr_name.Close();
 
             // The picked name becomes the responder's Name. The prompt text itself uses the player
             // name from Setting, not this one.

@@ -56,6 +56,7 @@ namespace test2
                                 // lines' picks are discarded.
                                 responses = greeting_array[i];
                             }
+                            sr_0_0.Close();
                             break;
                         case 1:
                             StreamReader sr_0_1 = new StreamReader(@"..\..\greeting_noon.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -65,6 +66,7 @@ namespace test2
                                 int i = random.Next(0, greeting_array.Length);
                                 responses = greeting_array[i];
                             }
+                            sr_0_1.Close();
                             break;
                         case 2:
                             StreamReader sr_0_2 = new StreamReader(@"..\..\greeting_night.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -74,6 +76,7 @@ namespace test2
                                 int i = random.Next(0, greeting_array.Length);
                                 responses = greeting_array[i];
                             }
+                            sr_0_2.Close();
                             break;
                     }
                     break;
@@ -89,6 +92,7 @@ namespace test2
                                 int i = random.Next(0, love_array.Length);
                                 responses = love_array[i];
                             }
+                            sr_1_0.Close();
                             break;
                         case 1:
                             StreamReader sr_1_1 = new StreamReader(@"..\..\love_hard.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -98,6 +102,7 @@ namespace test2
                                 int i = random.Next(0, love_array.Length);
                                 responses = love_array[i];
                             }
+                            sr_1_1.Close();
                             break;
                     }
                     break;
@@ -113,6 +118,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_2_0.Close();
                             break;
                         case 1:
                             StreamReader sr_2_1 = new StreamReader(@"..\..\anime00.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -122,6 +128,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_2_1.Close();
                             break;
                         case 2:
                             StreamReader sr_2_2 = new StreamReader(@"..\..\anime11.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -131,6 +138,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_2_2.Close();
                             break;
                     }
                     break;
@@ -146,6 +154,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_3_0.Close();
                             break;
                         case 1:
                             StreamReader sr_3_1 = new StreamReader(@"..\..\comic00.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -155,6 +164,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_3_1.Close();
                             break;
                         case 2:
                             StreamReader sr_3_2 = new StreamReader(@"..\..\comic11.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -164,6 +174,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_3_2.Close();
                             break;
                     }
                     break;
@@ -179,6 +190,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_4_0.Close();
                             break;
                         case 1:
                             StreamReader sr_4_1 = new StreamReader(@"..\..\youga.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -188,6 +200,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_4_1.Close();
                             break;
                     }
                     break;
@@ -208,6 +221,7 @@ namespace test2
                                 // mode.
                                 responses = playername + " さん、モノマネおねがいします～　" + asobi_array[i];
                             }
+                            sr_5_0.Close();
                             break;
                         case 1:
                             StreamReader sr_5_1 = new StreamReader(@"..\..\monomane.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -217,6 +231,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = playername + " さん、モノマネおねがいします～　" + asobi_array[i];
                             }
+                            sr_5_1.Close();
                             break;
                     }
                     break;
@@ -233,6 +248,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = playername + " さん、早口言葉おねがいします～(3回連続で)　" +  asobi_array[i];
                             }
+                            sr_6_0.Close();
                             break;
                         case 1:
                             StreamReader sr_6_1 = new StreamReader(@"..\..\fast_speak.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -242,6 +258,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = playername + " さん、早口言葉おねがいします～(3回連続で)　" +  asobi_array[i];
                             }
+                            sr_6_1.Close();
                             break;
                     }
                     break;
@@ -257,6 +274,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_7_0.Close();
                             break;
                         case 1:
                             StreamReader sr_7_1 = new StreamReader(@"..\..\Oogiri.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -266,6 +284,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_7_1.Close();
                             break;
                     }
                     break;
@@ -280,6 +299,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_8_0.Close();
                             break;
                         case 1:
                             StreamReader sr_8_1 = new StreamReader(@"..\..\Ghost.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -289,6 +309,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_8_1.Close();
                             break;
                     }
                     break;
@@ -303,6 +324,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_9_0.Close();
                             break;
                         case 1:
                             StreamReader sr_9_1 = new StreamReader(@"..\..\English.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -312,6 +334,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_9_1.Close();
                             break;
                     }
                     break;
@@ -326,6 +349,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_10_0.Close();
                             break;
                         case 1:
                             StreamReader sr_10_1 = new StreamReader(@"..\..\Kanji.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -335,6 +359,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_10_1.Close();
                             break;
                     }
                     break;
@@ -349,6 +374,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_11_0.Close();
                             break;
                         case 1:
                             StreamReader sr_11_1 = new StreamReader(@"..\..\Geinou.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -358,6 +384,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_11_1.Close();
                             break;
                     }
                     break;
@@ -372,6 +399,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_12_0.Close();
                             break;
                         case 1:
                             StreamReader sr_12_1 = new StreamReader(@"..\..\IT.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -381,6 +409,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_12_1.Close();
                             break;
                     }
                     break;
@@ -397,6 +426,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_13_0.Close();
                             break;
                         case 1:
                             StreamReader sr_13_1 = new StreamReader(@"..\..\Seiyu.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -406,6 +436,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_13_1.Close();
                             break;
                         case 2:
                             StreamReader sr_13_2 = new StreamReader(@"..\..\Idle.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -415,6 +446,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_13_2.Close();
                             break;
                         case 3:
                             StreamReader sr_13_3 = new StreamReader(@"..\..\model.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -424,6 +456,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_13_3.Close();
                             break;
                         case 4:
                             StreamReader sr_13_4 = new StreamReader(@"..\..\Announcer.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -433,6 +466,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_13_4.Close();
                             break;
                         case 5:
                             StreamReader sr_13_5 = new StreamReader(@"..\..\Musical_actor.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -442,6 +476,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_13_5.Close();
                             break;
                         case 6:
                             StreamReader sr_13_6 = new StreamReader(@"..\..\Umpire.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -451,6 +486,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_13_6.Close();
                             break;
                         case 7:
                             StreamReader sr_13_7 = new StreamReader(@"..\..\Uranai.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -460,6 +496,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_13_7.Close();
                             break;
                         case 8:
                             StreamReader sr_13_8 = new StreamReader(@"..\..\host.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -469,6 +506,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_13_8.Close();
                             break;
                         case 9:
                             StreamReader sr_13_9 = new StreamReader(@"..\..\conbini.csv", Encoding.GetEncoding("Shift_JIS"));
@@ -478,6 +516,7 @@ namespace test2
                                 int i = random.Next(0, asobi_array.Length);
                                 responses = asobi_array[i];
                             }
+                            sr_13_9.Close();
                             break;
                     }
                     break;

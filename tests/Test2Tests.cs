@@ -97,6 +97,8 @@ namespace test2
                     string text = new RandomResponder("viewer").Response();
                     Assert.False(string.IsNullOrEmpty(text), mode + "/" + detail);
                     Assert.Contains(Entries(files[mode][detail]), entry => text.EndsWith(entry));
+                    // The reader is closed, so nothing holds the file any more.
+                    using (new FileStream("../../" + files[mode][detail] + ".csv", FileMode.Open, FileAccess.Read, FileShare.None)) { }
                 }
             }
         }
